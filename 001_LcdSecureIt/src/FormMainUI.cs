@@ -810,6 +810,7 @@ namespace LcdSecureIt
                     b1 = md5.ComputeHash(b);
 
                     LcdSecureItApplicationContext.theLcdSettings.PowerUserPasswordHash = BitConverter.ToString(b1);
+                    LcdSecureItApplicationContext.theLcdSettings.Save();
 
                     txtPassword.Text = pwordChangeForm.txtNewPassword.Text;
                 }

@@ -13,6 +13,17 @@ namespace LcdSecureItService
 {
     public class PinDatabase : MarshalByRefObject
     {
+        // Status numbers of the network PIN system (RemoteStatus)
+        public enum PinDatabaseStatus
+        {
+            PIN_DATABASE_STATE_READY,
+            PIN_DATABASE_STATE_UPDATING,
+            PIN_DATABASE_STATE_UPDATE_SUCCESS,
+            PIN_DATABASE_STATE_UPDATE_FAIL,
+            PIN_DATABASE_STATE_UPDATE_TIMEOUT,
+            PIN_DATABASE_STATE_OFFLINE
+        }
+
         // Contains the PIN info for the selected cabinet
         private string[] m_Pins;
         int m_NumberOfPins;
