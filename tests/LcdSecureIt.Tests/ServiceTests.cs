@@ -1,0 +1,71 @@
+using System.IO;
+using System.Runtime.Serialization;
+using LcdSecureItService;
+using Xunit;
+
+namespace LcdSecureIt.Tests
+{
+    [Collection("service")]
+    public class ServiceTests
+    {
+        ServiceRig m_Rig;
+
+        public ServiceTests(ServiceRig rig)
+        {
+            m_Rig = rig;
+        }
+
+        [Fact]
+        public void ASettingSavedThroughTheServiceReachesTheBoard()
+        {
+            LcdSecureItSettings settings = m_Rig.Settings;
+            settings.UpSpeed = 42;
+            settings.RetractEnabled = true;
+            settings.RetractMinutes = 2;
+            settings.RetractSeconds = 5;
+            settings.Save();
+
+            Assert.Equal("42", BoardRig.State("upspeed"));
+            Assert.Equal("125", BoardRig.State("retracttime"));
+        }
+
+        [Fact]
+        public void ABoardThatIsGoneIsReportedAndReconnected()
+        {
+            m_Rig.StopBoard();
+            try
+            {
+                SerializationException error = Assert.Throws<SerializationException>(() => m_Rig.Settings.theControlBoard.IsDrawerOpen());
+                Assert.Contains("DeviceNotConnectedException", error.Message);
+                Assert.False(m_Rig.Settings.theControlBoard.IsConnected);
+            }
+            finally
+            {
+                m_Rig.StartBoard();
+            }
+            BoardRig.WaitFor(() => m_Rig.Settings.theControlBoard.IsConnected, "the service to reconnect the board");
+        }
+
+        [Fact]
+        public void NetworkManagedPinsReachTheBoard()
+        {
+            Directory.CreateDirectory("/tmp/lcdsecureit-network-pins");
+            File.WriteAllLines("/tmp/lcdsecureit-network-pins/CAB-7.txt", new[] { "7002", "7001" });
+            LcdSecureItSettings settings = m_Rig.Settings;
+            settings.CabinetSerialNumber = "CAB-7";
+            settings.IsNetworkManaged = true;
+            settings.Save();
+            try
+            {
+                BoardRig.WaitFor(() => BoardRig.State("pincount") == "2", "the network PINs on the board");
+                Assert.Equal(new long[] { 7001, 7002 }, BoardRig.BoardPins());
+                Assert.Equal(new[] { "7001", "7002" }, settings.thePinDatabase.Pins);
+            }
+            finally
+            {
+                settings.IsNetworkManaged = false;
+                settings.Save();
+            }
+        }
+    }
+}
