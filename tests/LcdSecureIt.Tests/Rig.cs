@@ -116,7 +116,7 @@ namespace LcdSecureIt.Tests
 
     public class ServiceRig : BoardRig
     {
-        Process m_Service;
+        const string LockFile = "/tmp/LcdSecureItService.exe.lock";
 
         public ServiceRig()
         {
@@ -124,7 +124,8 @@ namespace LcdSecureIt.Tests
             {
                 ChannelServices.RegisterChannel(new TcpChannel(), false);
             }
-            m_Service = Start("mono-service", Path.Combine(Root, "002_LcdSecureItService", "bin", "Debug", "net48", "LcdSecureItService.exe"));
+            // mono-service sends the service to the background
+            Start("mono-service", Path.Combine(Root, "002_LcdSecureItService", "bin", "Debug", "net48", "LcdSecureItService.exe")).WaitForExit();
             WaitFor(PortOpen, "the service");
             WaitFor(() => Settings.theControlBoard.IsConnected, "the service to connect the board");
         }
@@ -153,8 +154,9 @@ namespace LcdSecureIt.Tests
 
         public override void Dispose()
         {
-            Process.Start("kill", m_Service.Id.ToString()).WaitForExit();
-            m_Service.WaitForExit();
+            string pid = File.ReadAllText(LockFile).Trim();
+            Process.Start("kill", pid).WaitForExit();
+            WaitFor(() => !Directory.Exists("/proc/" + pid), "the service to stop");
             base.Dispose();
         }
     }

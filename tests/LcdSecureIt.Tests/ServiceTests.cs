@@ -49,8 +49,10 @@ namespace LcdSecureIt.Tests
         [Fact]
         public void NetworkManagedPinsReachTheBoard()
         {
+            // PINs the service has not seen before
+            long first = 1000 + System.Environment.TickCount % 8000;
             Directory.CreateDirectory("/tmp/lcdsecureit-network-pins");
-            File.WriteAllLines("/tmp/lcdsecureit-network-pins/CAB-7.txt", new[] { "7002", "7001" });
+            File.WriteAllLines("/tmp/lcdsecureit-network-pins/CAB-7.txt", new[] { (first + 1).ToString(), first.ToString() });
             LcdSecureItSettings settings = m_Rig.Settings;
             settings.CabinetSerialNumber = "CAB-7";
             settings.IsNetworkManaged = true;
@@ -58,8 +60,8 @@ namespace LcdSecureIt.Tests
             try
             {
                 BoardRig.WaitFor(() => BoardRig.State("pincount") == "2", "the network PINs on the board");
-                Assert.Equal(new long[] { 7001, 7002 }, BoardRig.BoardPins());
-                Assert.Equal(new[] { "7001", "7002" }, settings.thePinDatabase.Pins);
+                Assert.Equal(new[] { first, first + 1 }, BoardRig.BoardPins());
+                Assert.Equal(new[] { first.ToString(), (first + 1).ToString() }, settings.thePinDatabase.Pins);
             }
             finally
             {

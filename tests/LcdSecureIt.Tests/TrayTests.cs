@@ -1,0 +1,286 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using LcdSecureItService;
+using Xunit;
+
+namespace LcdSecureIt.Tests
+{
+    [Collection("service")]
+    public class TrayTests
+    {
+        ServiceRig m_Rig;
+
+        public TrayTests(ServiceRig rig)
+        {
+            m_Rig = rig;
+            LcdSecureItSettings settings = rig.Settings;
+            settings.PowerUserPasswordHash = Hash("");
+            settings.FeatureInstalledLocking = true;
+            settings.FeatureInstalledHeightAdjust = true;
+            settings.FeatureInstalledAutoRetract = true;
+            settings.IsNetworkManaged = false;
+            settings.Save();
+            BoardRig.SetDrawer(false);
+        }
+
+        static string Hash(string password)
+        {
+            return BitConverter.ToString(new MD5CryptoServiceProvider().ComputeHash(Encoding.Default.GetBytes(password)));
+        }
+
+        static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        // Runs the action on a UI thread of its own
+        static void OnUiThread(Action action)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+
+        // Starts the tray program's main window as Program does, and closes it after the action
+        static void WithMainWindow(Action<FormMainUI, LcdSecureItApplicationContext> action)
+        {
+            OnUiThread(() =>
+            {
+                LcdSecureItApplicationContext context = new LcdSecureItApplicationContext();
+                FormMainUI form = Application.OpenForms.OfType<FormMainUI>().Single();
+                BoardRig.WaitFor(() => Find<Label>(form, "lblControlBoardStatus").Text == "Control board present.", "the main window");
+                try
+                {
+                    action(form, context);
+                }
+                finally
+                {
+                    Application.OpenForms.OfType<FormMainUI>().Single().Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void TheMainWindowShowsTheServiceAndTheBoard()
+        {
+            WithMainWindow((form, context) =>
+            {
+                Assert.Equal("Service is running.", Find<Label>(form, "lblServiceStatus").Text);
+                Assert.True(Find<Button>(form, "btnPinAdd").Enabled);
+            });
+        }
+
+        [Fact]
+        public void OnlyTheRightPasswordShowsTheSettingsAndANewOneIsKept()
+        {
+            m_Rig.Settings.PowerUserPasswordHash = Hash("secret");
+            WithMainWindow((form, context) =>
+            {
+                TextBox password = Find<TextBox>(form, "txtPassword");
+                GroupBox settings = Find<GroupBox>(form, "grpSettings");
+                password.Text = "wrong";
+                Assert.False(settings.Visible);
+                password.Text = "secret";
+                Assert.True(settings.Visible);
+
+                // Fills in the Change Password dialog once it shows
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
+                answer.Interval = 200;
+                answer.Tick += (sender, e) =>
+                {
+                    FormPasswordChange dialog = Application.OpenForms.OfType<FormPasswordChange>().SingleOrDefault();
+                    if (dialog != null)
+                    {
+                        answer.Stop();
+                        dialog.txtOldPassword.Text = "secret";
+                        dialog.txtNewPassword.Text = "new one";
+                        dialog.AcceptButton.PerformClick();
+                    }
+                };
+                answer.Start();
+                Find<Button>(form, "cmdChangePassword").PerformClick();
+
+                Assert.True(settings.Visible);
+            });
+            Assert.Contains("PowerUserPasswordHash=" + Hash("new one"), File.ReadAllText("/usr/share/LcdSecureIt/LcdSecureIt/Settings.txt"));
+        }
+
+        [Fact]
+        public void TaskLightSettingsReachTheServiceAndTheBoard()
+        {
+            WithMainWindow((form, context) =>
+            {
+                Find<RadioButton>(form, "rdoBlank").Checked = true;
+                Find<CheckBox>(form, "chkTaskLight").Checked = true;
+                Find<ComboBox>(form, "cmbLightOnDuration").SelectedIndex = 7;
+            });
+            Assert.Equal(LcdSecureItSettings.DrawerClosedActionEnum.Blank, m_Rig.Settings.DrawerClosedAction);
+            Assert.Equal("420", BoardRig.State("lighttime"));
+        }
+
+        [Fact]
+        public void HeightSettingsReachTheBoard()
+        {
+            m_Rig.Settings.HeightHomeSeconds = 0;
+            WithMainWindow((form, context) =>
+            {
+                TrackBar speedUp = Find<TrackBar>(form, "trckSpeedUp");
+                speedUp.Value = 40;
+                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(speedUp, new object[] { EventArgs.Empty });
+                BoardRig.WaitFor(() => BoardRig.State("upspeed") == "40", "the speed on the board");
+
+                Find<TrackBar>(form, "trckCurrentUp").Value = 50;
+                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<TrackBar>(form, "trckCurrentUp"), new object[] { EventArgs.Empty });
+                Assert.Equal("Approximately: 2.4A", Find<Label>(form, "lblCurrentLimAmps").Text);
+
+                Find<CheckBox>(form, "chkCabReturn").Checked = true;
+                Find<ComboBox>(form, "cmbHeightMinutes").SelectedIndex = 3;
+            });
+            Assert.Equal("180", BoardRig.State("hometime"));
+        }
+
+        [Fact]
+        public void RetractionSettingsReachTheBoard()
+        {
+            m_Rig.Settings.RetractSeconds = 0;
+            WithMainWindow((form, context) =>
+            {
+                Find<CheckBox>(form, "chkRetractInfo").Checked = true;
+                Find<ComboBox>(form, "cmbRetractMinutes").SelectedIndex = 4;
+            });
+            Assert.Equal("240", BoardRig.State("retracttime"));
+        }
+
+        [Fact]
+        public void PinsAddedRemovedAndCommittedReachTheBoard()
+        {
+            m_Rig.Settings.theControlBoard.ResetPins();
+            m_Rig.Settings.theControlBoard.PinLength = 4;
+            WithMainWindow((form, context) =>
+            {
+                Find<CheckBox>(form, "chkLockUser").Checked = true;
+                Find<ComboBox>(form, "cmbLockMinutes").SelectedIndex = 2;
+
+                Find<TabControl>(form, "tabSettings").SelectedIndex = 2;
+                TextBox pin = Find<TextBox>(form, "txtAddPin");
+                pin.Text = "4321";
+                Find<Button>(form, "btnPinAdd").PerformClick();
+                pin.Text = "1234";
+                Find<Button>(form, "btnPinAdd").PerformClick();
+                Find<Button>(form, "btnCommit").PerformClick();
+                Assert.Equal(new long[] { 1234, 4321 }, BoardRig.BoardPins());
+
+                Find<ListBox>(form, "lstPins").SelectedIndex = 0;
+                Find<Button>(form, "btnPinRemove").PerformClick();
+                Find<Button>(form, "btnCommit").PerformClick();
+            });
+            Assert.Equal(new long[] { 4321 }, BoardRig.BoardPins());
+            Assert.Equal(120 + m_Rig.Settings.LockSeconds, int.Parse(BoardRig.State("locktime")));
+        }
+
+        [Fact]
+        public void TheInfoTabShowsTheDeviceAndAFirmwareToUpgrade()
+        {
+            BoardRig.SetState("fwminor", "20");
+            BoardRig.SetDrawer(true);
+            try
+            {
+                WithMainWindow((form, context) =>
+                {
+                    BoardRig.WaitFor(() => Find<Label>(form, "lblDrawerOpen").Text == "Drawer is Open", "the drawer state");
+                    Assert.Equal("4.20 UPGRADE REQUIRED", Find<Label>(form, "lblControlBoardFirmwareRevision").Text);
+                    Assert.Equal("003", Find<Label>(form, "lblControlBoardHardwareRevision").Text);
+                    Assert.Equal("Task Light is On", Find<Label>(form, "lblTlOn").Text);
+                    Assert.Equal("Actuator Current: 0.0 Amps", Find<Label>(form, "lblMeasCurrent").Text);
+                });
+            }
+            finally
+            {
+                BoardRig.SetState("fwminor", "30");
+            }
+        }
+
+        [Fact]
+        public void SendToTrayAndReopenFromTheTrayIcon()
+        {
+            WithMainWindow((form, context) =>
+            {
+                bool ended = false;
+                context.ThreadExit += (sender, e) => ended = true;
+
+                Find<Button>(form, "btnSendToTray").PerformClick();
+                Assert.True(form.IsDisposed);
+                typeof(LcdSecureItApplicationContext).GetMethod("m_TrayIcon_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(context, new object[] { null, EventArgs.Empty });
+                FormMainUI reopened = Application.OpenForms.OfType<FormMainUI>().Single();
+                Assert.True(reopened.Visible);
+
+                Find<Button>(reopened, "btnShutdown").PerformClick();
+                Assert.True(ended);
+            });
+        }
+
+        [Fact]
+        public void TheFirmwareIsUpgradedThroughTheBootloader()
+        {
+            string hexFile = Path.GetTempFileName();
+            LcdSecureItApplicationContext.theLcdSettings = m_Rig.Settings;
+            OnUiThread(() =>
+            {
+                frmFirmwareUpgrade form = new frmFirmwareUpgrade();
+                form.Show();
+                Find<TextBox>(form, "txtFirmwarePath").Text = hexFile;
+                Find<Button>(form, "btnUpgrade").PerformClick();
+                Assert.Equal("Done! Firmware Upgraded to 4.30", Find<Label>(form, "lblUpgradeInstruction").Text);
+                form.Dispose();
+            });
+            Assert.Equal(hexFile, BoardRig.State("firmware"));
+            Assert.True(m_Rig.Settings.theControlBoard.IsConnected);
+        }
+
+        [Fact]
+        public void TheDrawerClosedActionRunsWhenTheDrawerCloses()
+        {
+            m_Rig.Settings.DrawerClosedAction = LcdSecureItSettings.DrawerClosedActionEnum.Lock;
+            m_Rig.Settings.Save();
+            BoardRig.SetDrawer(true);
+            Process tray = BoardRig.Start("mono", Path.Combine(BoardRig.Root, "001_LcdSecureIt", "bin", "Debug", "net48", "LcdSecureIt.exe"));
+            try
+            {
+                // The window is up and the drawer seen open before it closes
+                Thread.Sleep(8000);
+                BoardRig.SetDrawer(false);
+                System.Threading.Tasks.Task<string> line = tray.StandardOutput.ReadLineAsync();
+                Assert.True(line.Wait(20000));
+                Assert.Equal("user32: LockWorkStation", line.Result);
+            }
+            finally
+            {
+                tray.Kill();
+            }
+        }
+    }
+}
