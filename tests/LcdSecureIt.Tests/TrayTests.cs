@@ -84,6 +84,33 @@ namespace LcdSecureIt.Tests
             });
         }
 
+        // Answers the modal dialog of that type once it shows
+        static void WhenShown(string typeName, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 200;
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Visible && form.GetType().Name == typeName);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+        }
+
+        // Types the path into the file dialog that is showing and presses its Open or Save button
+        static void AnswerFileDialog(string path)
+        {
+            WhenShown("DialogForm", dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(box => box.Text == "PIN_Database").Text = path;
+                dialog.Controls.OfType<Button>().Single(button => button.Text == "Open" || button.Text == "Save").PerformClick();
+            });
+        }
+
         [Fact]
         public void TheMainWindowShowsTheServiceAndTheBoard()
         {
@@ -107,21 +134,12 @@ namespace LcdSecureIt.Tests
                 password.Text = "secret";
                 Assert.True(settings.Visible);
 
-                // Fills in the Change Password dialog once it shows
-                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
-                answer.Interval = 200;
-                answer.Tick += (sender, e) =>
+                WhenShown("FormPasswordChange", dialog =>
                 {
-                    FormPasswordChange dialog = Application.OpenForms.OfType<FormPasswordChange>().SingleOrDefault();
-                    if (dialog != null)
-                    {
-                        answer.Stop();
-                        dialog.txtOldPassword.Text = "secret";
-                        dialog.txtNewPassword.Text = "new one";
-                        dialog.AcceptButton.PerformClick();
-                    }
-                };
-                answer.Start();
+                    ((FormPasswordChange)dialog).txtOldPassword.Text = "secret";
+                    ((FormPasswordChange)dialog).txtNewPassword.Text = "new one";
+                    dialog.AcceptButton.PerformClick();
+                });
                 Find<Button>(form, "cmdChangePassword").PerformClick();
 
                 Assert.True(settings.Visible);
@@ -200,6 +218,26 @@ namespace LcdSecureIt.Tests
             });
             Assert.Equal(new long[] { 4321 }, BoardRig.BoardPins());
             Assert.Equal(120 + m_Rig.Settings.LockSeconds, int.Parse(BoardRig.State("locktime")));
+        }
+
+        [Fact]
+        public void PinsGoFromAFileToTheBoardAndFromTheBoardToAFile()
+        {
+            string pinFile = Path.GetTempFileName();
+            File.WriteAllLines(pinFile, new[] { "[LcdSecureIt PIN Database]", "5", "55555", "66666", "777" });
+            string savedFile = pinFile + ".saved.txt";
+            WithMainWindow((form, context) =>
+            {
+                Find<TabControl>(form, "tabSettings").SelectedIndex = 2;
+                AnswerFileDialog(pinFile);
+                Find<Button>(form, "btnSendPins").PerformClick();
+                Assert.Equal(new long[] { 55555, 66666 }, BoardRig.BoardPins());
+                Assert.Equal("5", BoardRig.State("pinlen"));
+
+                AnswerFileDialog(savedFile);
+                Find<Button>(form, "btnPinToFile").PerformClick();
+            });
+            Assert.Equal(new[] { "[LcdSecureIt PIN Database]", "#Length of PIN in digits", "5", "#Each line from here to end of file is a valid code", "55555", "66666" }, File.ReadAllLines(savedFile));
         }
 
         [Fact]
