@@ -45,6 +45,7 @@ namespace LcdSecureIt.Tests
         {
             ProcessStartInfo info = new ProcessStartInfo(file, arguments);
             info.UseShellExecute = false;
+            info.WorkingDirectory = Root;
             info.RedirectStandardOutput = true;
             info.RedirectStandardInput = true;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
