@@ -160,19 +160,23 @@ namespace LcdSecureIt.Tests
             Assert.Equal("420", BoardRig.State("lighttime"));
         }
 
+        // Moves the track bar as a user does
+        static void Scroll(TrackBar trackBar, int value)
+        {
+            trackBar.Value = value;
+            typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(trackBar, new object[] { EventArgs.Empty });
+        }
+
         [Fact]
         public void HeightSettingsReachTheBoard()
         {
             m_Rig.Settings.HeightHomeSeconds = 0;
             WithMainWindow((form, context) =>
             {
-                TrackBar speedUp = Find<TrackBar>(form, "trckSpeedUp");
-                speedUp.Value = 40;
-                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(speedUp, new object[] { EventArgs.Empty });
+                Scroll(Find<TrackBar>(form, "trckSpeedUp"), 40);
                 BoardRig.WaitFor(() => BoardRig.State("upspeed") == "40", "the speed on the board");
 
-                Find<TrackBar>(form, "trckCurrentUp").Value = 50;
-                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<TrackBar>(form, "trckCurrentUp"), new object[] { EventArgs.Empty });
+                Scroll(Find<TrackBar>(form, "trckCurrentUp"), 50);
                 Assert.Equal("Approximately: 2.4A", Find<Label>(form, "lblCurrentLimAmps").Text);
 
                 Find<CheckBox>(form, "chkCabReturn").Checked = true;
@@ -304,15 +308,19 @@ namespace LcdSecureIt.Tests
         {
             m_Rig.Settings.DrawerClosedAction = LcdSecureItSettings.DrawerClosedActionEnum.Lock;
             m_Rig.Settings.Save();
-            BoardRig.SetDrawer(true);
             Process tray = BoardRig.Start("mono", Path.Combine(BoardRig.Root, "001_LcdSecureIt", "bin", "Debug", "net48", "LcdSecureIt.exe"));
             try
             {
-                // The window is up and the drawer seen open before it closes
-                Thread.Sleep(8000);
-                BoardRig.SetDrawer(false);
+                // Opens and closes the drawer until the starting tray program has seen it
                 System.Threading.Tasks.Task<string> line = tray.StandardOutput.ReadLineAsync();
-                Assert.True(line.Wait(20000));
+                for (int i = 0; i < 20 && !line.IsCompleted; i++)
+                {
+                    BoardRig.SetDrawer(true);
+                    Thread.Sleep(1500);
+                    BoardRig.SetDrawer(false);
+                    line.Wait(1500);
+                }
+                Assert.True(line.IsCompleted);
                 Assert.Equal("user32: LockWorkStation", line.Result);
             }
             finally
