@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using LcdSecureItService;
 using Xunit;
@@ -59,7 +60,8 @@ namespace LcdSecureIt.Tests
             settings.Save();
             try
             {
-                BoardRig.WaitFor(() => BoardRig.State("pincount") == "2", "the network PINs on the board");
+                // The service sets the PIN count before it writes the PINs
+                BoardRig.WaitFor(() => BoardRig.State("pincount") == "2" && BoardRig.BoardPins().All(pin => pin != 0), "the network PINs on the board");
                 Assert.Equal(new[] { first, first + 1 }, BoardRig.BoardPins());
                 Assert.Equal(new[] { first.ToString(), (first + 1).ToString() }, settings.thePinDatabase.Pins);
             }
