@@ -57,8 +57,10 @@ namespace LcdSecureIt.Tests
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            // A dialog nobody answers fails the test instead of holding up the run
+            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "The window is stuck on a dialog");
             if (error != null)
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
@@ -106,6 +108,10 @@ namespace LcdSecureIt.Tests
         {
             WhenShown("DialogForm", dialog =>
             {
+                // Mono's dialog opens in the folder it last showed, and refuses any file while that
+                // folder is gone: first go to the home folder, as a user clicks Personal
+                Control personal = dialog.Controls.Cast<Control>().SelectMany(panel => panel.Controls.Cast<Control>()).Single(place => place.Text == "Personal");
+                personal.GetType().GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(personal, null);
                 dialog.Controls.OfType<ComboBox>().Single(box => box.Text == "PIN_Database").Text = path;
                 dialog.Controls.OfType<Button>().Single(button => button.Text == "Open" || button.Text == "Save").PerformClick();
             });
