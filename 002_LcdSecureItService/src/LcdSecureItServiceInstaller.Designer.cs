@@ -63,6 +63,7 @@ namespace LcdSecureItService
 
                 slog.MaximumKilobytes = 1024;
                 slog.ModifyOverflowPolicy(OverflowAction.OverwriteAsNeeded, 7);
+                slog.Close();
 
                 // Let installer know what features are installed - set as default dialog values
                 LcdSecureItSettings settings = LcdSecureItSettings.Load();
@@ -89,6 +90,7 @@ namespace LcdSecureItService
                 sc.StartInfo.Arguments = "start lcdsecureitservice";
                 sc.Start();
                 sc.WaitForExit();
+                sc.Close();
             }
             catch (Exception ex)
             {
@@ -122,6 +124,7 @@ namespace LcdSecureItService
             {
                 // Ignore install failure
             }
+            install.Close();
         }
 
         private void ProjectInstaller_BeforeUninstall(object sender, InstallEventArgs e)
@@ -141,6 +144,7 @@ namespace LcdSecureItService
             {
                 // Ignore uninstall failure
             }
+            install.Close();
         }
 
         private void ProjectInstaller_AfterUninstall(object sender, InstallEventArgs e)

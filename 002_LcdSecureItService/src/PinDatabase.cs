@@ -69,7 +69,7 @@ namespace LcdSecureItService
 
         public PinDatabase(string filename)
         {
-            m_Pins = new string[1];
+            m_Pins = new string[0];
 
             GetLocalPins(filename);
 
@@ -155,16 +155,13 @@ namespace LcdSecureItService
                 // If there is no PIN database file, create it
                 if (!File.Exists(filename))
                 {
-                    StreamWriter tw = new StreamWriter(filename);
-
-                    tw.WriteLine("[LcdSecureIt PIN Database]");
-                    tw.WriteLine("#Length of PIN in digits");
-                    tw.WriteLine(LengthOfPin.ToString("4"));
-                    tw.WriteLine("#Each line from here to end of file is a valid code");
-
-                    tw.WriteLine("8034");
-
-                    tw.Close();
+                    using (StreamWriter tw = new StreamWriter(filename))
+                    {
+                        tw.WriteLine("[LcdSecureIt PIN Database]");
+                        tw.WriteLine("#Length of PIN in digits");
+                        tw.WriteLine(LengthOfPin.ToString("4"));
+                        tw.WriteLine("#Each line from here to end of file is a valid code");
+                    }
                 }
 
                 StreamReader sr = new StreamReader(filename);
@@ -272,6 +269,7 @@ namespace LcdSecureItService
                 }
                 else
                 {
+                    sr.Close();
                     return false;
                 }
             }
@@ -360,6 +358,9 @@ namespace LcdSecureItService
             if (!dlls_loaded)
             {
                 InitRemotePinDlls();
+
+                // Nothing to ask without the DLLs
+                if (!dlls_loaded) return;
             }
 
             try
@@ -542,25 +543,24 @@ namespace LcdSecureItService
 
         public static void WritePinDatabaseToFile(string filename, ref PinDatabase pin_db)
         {
-            StreamWriter tw = new StreamWriter(filename);
-
-            tw.WriteLine("[LcdSecureIt PIN Database]");
-            tw.WriteLine("#Length of PIN in digits");
-            tw.WriteLine(pin_db.LengthOfPin.ToString("##"));
-            tw.WriteLine("#Each line from here to end of file is a valid code");
-
-            string deletePin = "";
-            for (int l = 0; l < pin_db.LengthOfPin; l++)
+            using (StreamWriter tw = new StreamWriter(filename))
             {
-                deletePin += "0";
-            }
+                tw.WriteLine("[LcdSecureIt PIN Database]");
+                tw.WriteLine("#Length of PIN in digits");
+                tw.WriteLine(pin_db.LengthOfPin.ToString("##"));
+                tw.WriteLine("#Each line from here to end of file is a valid code");
 
-            foreach (string tempstring in pin_db.Pins)
-            {
-                tw.WriteLine(tempstring);
-            }
+                string deletePin = "";
+                for (int l = 0; l < pin_db.LengthOfPin; l++)
+                {
+                    deletePin += "0";
+                }
 
-            tw.Close();
+                foreach (string tempstring in pin_db.Pins)
+                {
+                    tw.WriteLine(tempstring);
+                }
+            }
         }
 
         /// <summary>

@@ -35,15 +35,35 @@ namespace LcdSecureIt.Tests
         }
 
         [Fact]
-        public void ANewDatabaseFileHoldsTheDefaultPin()
+        public void ANewDatabaseFileHoldsNoPin()
         {
             string file = Path.GetTempFileName();
             File.Delete(file);
 
             PinDatabase pinDatabase = new PinDatabase(file);
 
-            Assert.Equal(new[] { "8034" }, pinDatabase.Pins);
+            Assert.Empty(pinDatabase.Pins);
             Assert.StartsWith("[LcdSecureIt PIN Database]", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void GetRemotePinsWithoutTheNetworkDllsKeepsTheLocalPins()
+        {
+            string dllPath = PinDatabase.CartInterfaceDllPath;
+            PinDatabase.CartInterfaceDllPath = Path.GetTempFileName() + ".missing.dll";
+            try
+            {
+                PinDatabase pinDatabase = new PinDatabase(WriteFile("[LcdSecureIt PIN Database]", "4", "1234"));
+
+                pinDatabase.GetRemotePins();
+
+                Assert.Equal(-1, pinDatabase.RemoteStatus);
+                Assert.Equal(new[] { "1234" }, pinDatabase.Pins);
+            }
+            finally
+            {
+                PinDatabase.CartInterfaceDllPath = dllPath;
+            }
         }
 
         [Fact]
