@@ -34,9 +34,9 @@ namespace LcdSecureIt
                 bool success = true;
                 if (myBoard.Connect())
                 {
-                    // Only the first argument is used, and ToUpper makes the match
-                    // case-insensitive.
-                    switch (args[0].ToUpper())
+                    // Only the first argument is used, and ToUpperInvariant makes the match
+                    // case-insensitive in any culture.
+                    switch (args[0].ToUpperInvariant())
                     {
                         case "BOOTLOADER": myBoard.ActivateBootloader(); break;
                         case "TRAYLOCK": myBoard.TrayLock(1); break;
