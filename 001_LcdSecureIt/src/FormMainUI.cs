@@ -567,6 +567,7 @@ namespace LcdSecureIt
             {
                 LcdSecureItApplicationContext.theLcdSettings.theControlBoard.WritePin((uint)Convert.ToInt16(txtPinDebugNum.Text), (ulong)Convert.ToInt64(txtPinDebugValue.Text));
             }
+            catch (FormatException){}
             catch (System.Runtime.Serialization.SerializationException ex)
             {
                 if (ex.Message.Contains("DeviceNotConnectedException"))
@@ -679,7 +680,7 @@ namespace LcdSecureIt
                     lblPinStatus.Text = LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.RemoteStatus.ToString();
                     
                     txtSerialNum.Text = LcdSecureItApplicationContext.theLcdSettings.CabinetSerialNumber;
-                    txtRemotingPort.Text = LcdSecureItApplicationContext.theLcdSettings.NetworkManagedRemotingPort.ToString();
+                    txtRemotingPort.Text = Convert.ToString(LcdSecureItApplicationContext.theLcdSettings.NetworkManagedRemotingPort);
                 }
                 else
                 {
@@ -743,38 +744,48 @@ namespace LcdSecureIt
             DialogResult result = quicksave.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                string file = quicksave.FileName;
-                progPinLoad.Visible = true;
-                for (uint i = 0; i < LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins; i++)
+                try
                 {
-                    Array.Resize(ref pinList, (int)i + 1);
-                    progPinLoad.Value = (int)i;
-                    pinList[i] = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.ReadPin(i);
-                    lblPinsLoaded.Text = "PINs loaded: " + progPinLoad.Value;
-                    Application.DoEvents();
+                    string file = quicksave.FileName;
+                    progPinLoad.Visible = true;
+                    for (uint i = 0; i < LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins; i++)
+                    {
+                        Array.Resize(ref pinList, (int)i + 1);
+                        progPinLoad.Value = (int)i;
+                        pinList[i] = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.ReadPin(i);
+                        lblPinsLoaded.Text = "PINs loaded: " + progPinLoad.Value;
+                        Application.DoEvents();
+                    }
+
+                    using (StreamWriter quickFile = new StreamWriter(file))
+                    {
+                        quickFile.WriteLine("[LcdSecureIt PIN Database]");
+                        quickFile.WriteLine("#Length of PIN in digits");
+                        quickFile.WriteLine(LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength.ToString("##"));
+                        quickFile.WriteLine("#Each line from here to end of file is a valid code");
+
+                        string format = "";
+                        for (int i = 0; i < LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength; i++)
+                        {
+                            format += "0";
+                        }
+
+                        foreach(ulong pin in pinList)
+                        {
+                            ulong convert = pin;
+                            quickFile.WriteLine(convert.ToString(format));
+                        }
+                    }
+
+                    lblPinsLoaded.Text = "PINs loaded: " + LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins;
                 }
-
-                StreamWriter quickFile = new StreamWriter(file);
-                quickFile.WriteLine("[LcdSecureIt PIN Database]");
-                quickFile.WriteLine("#Length of PIN in digits");
-                quickFile.WriteLine(LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength.ToString("##"));
-                quickFile.WriteLine("#Each line from here to end of file is a valid code");
-
-                string format = "";
-                for (int i = 0; i < LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength; i++)
+                catch (SerializationException ex)
                 {
-                    format += "0";
+                    if (ex.Message.Contains("DeviceNotConnectedException"))
+                    {
+                        MessageBox.Show("Please re-connect the control board");
+                    }
                 }
-
-                foreach(ulong pin in pinList)
-                {
-                    ulong convert = pin;
-                    quickFile.WriteLine(convert.ToString(format));
-                }
-
-                quickFile.Close();
-
-                lblPinsLoaded.Text = "PINs loaded: " + LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins;
             }
             progPinLoad.Visible = false;
             btnSendPins.Enabled = true;
@@ -977,14 +988,22 @@ namespace LcdSecureIt
         private void btnNetSet_Click(object sender, EventArgs e)
         {
             LcdSecureItApplicationContext.theLcdSettings.CabinetSerialNumber = txtSerialNum.Text;
-            LcdSecureItApplicationContext.theLcdSettings.NetworkManagedRemotingPort = Convert.ToInt32(txtRemotingPort.Text);
+            try
+            {
+                LcdSecureItApplicationContext.theLcdSettings.NetworkManagedRemotingPort = Convert.ToInt32(txtRemotingPort.Text);
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Not a valid port");
+                return;
+            }
             LcdSecureItApplicationContext.theLcdSettings.Save();
             btnNetSet.ForeColor = Color.Black;
         }
 
         private void txtRemotingPort_TextChanged(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtRemotingPort.Text) != LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.RemotingPort)
+            if (txtRemotingPort.Text != Convert.ToString(LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.RemotingPort))
             {
                 btnNetSet.ForeColor = Color.Red;
             }
@@ -1054,31 +1073,41 @@ namespace LcdSecureIt
                 grpSettings.Enabled = false;
                 changeControlState(false, ControlChange.ControlBoard);
                 LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Clear();
-                int pinLength = (int)LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength;
-                LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.LengthOfPin = pinLength;
-                lstPins.FormatString = getListFormatString(pinLength);
-                lstPins.FormattingEnabled = true;
-                LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Clear();
-                lstPins.Items.Clear();
-                progPinLoad.Maximum = (int)LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins;
-                if (progPinLoad.Maximum > maxPins)
+                try
                 {
-                    progPinLoad.Maximum = maxPins;
-                }
-                progPinLoad.Value = progPinLoad.Minimum;
-                progPinLoad.Visible = true;
-                for (uint i = 0; i < progPinLoad.Maximum; i++)
-                {
-                    if (i >= LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins)
+                    int pinLength = (int)LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength;
+                    LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.LengthOfPin = pinLength;
+                    lstPins.FormatString = getListFormatString(pinLength);
+                    lstPins.FormattingEnabled = true;
+                    LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Clear();
+                    lstPins.Items.Clear();
+                    progPinLoad.Maximum = (int)LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins;
+                    if (progPinLoad.Maximum > maxPins)
                     {
-                        break;
+                        progPinLoad.Maximum = maxPins;
                     }
-                    UInt64 ourPin = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.ReadPin(i);
-                    LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Add(ourPin.ToString(lstPins.FormatString));
-                    lstPins.Items.Add(ourPin);
-                    progPinLoad.Increment(1);
-                    lblPinsLoaded.Text = "PINs loaded: " + progPinLoad.Value;
-                    Application.DoEvents();
+                    progPinLoad.Value = progPinLoad.Minimum;
+                    progPinLoad.Visible = true;
+                    for (uint i = 0; i < progPinLoad.Maximum; i++)
+                    {
+                        if (i >= LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins)
+                        {
+                            break;
+                        }
+                        UInt64 ourPin = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.ReadPin(i);
+                        LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Add(ourPin.ToString(lstPins.FormatString));
+                        lstPins.Items.Add(ourPin);
+                        progPinLoad.Increment(1);
+                        lblPinsLoaded.Text = "PINs loaded: " + progPinLoad.Value;
+                        Application.DoEvents();
+                    }
+                }
+                catch (SerializationException ex)
+                {
+                    if (ex.Message.Contains("DeviceNotConnectedException"))
+                    {
+                        MessageBox.Show("Please re-connect the control board");
+                    }
                 }
 
                 cmbPinDigit.SelectedIndex = LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.LengthOfPin - 1;
@@ -1133,29 +1162,39 @@ namespace LcdSecureIt
                     lstPins.Items.Clear();
                     UInt16 writeNum = 0;
 
-                    LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength = (uint)(cmbPinDigit.SelectedIndex + 1);
-                    LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins = (uint)(progPinLoad.Maximum);
-                    foreach (string pin in LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Pins)
+                    try
                     {
-                        progPinLoad.Increment(1);
-                        if (writeNum < maxPins)
+                        LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength = (uint)(cmbPinDigit.SelectedIndex + 1);
+                        LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins = (uint)(progPinLoad.Maximum);
+                        foreach (string pin in LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Pins)
                         {
+                            progPinLoad.Increment(1);
+                            if (writeNum < maxPins)
+                            {
 
-                            lblPinsLoaded.Text = "PINs loaded: " + (writeNum);
-                            LcdSecureItApplicationContext.theLcdSettings.theControlBoard.WritePin(writeNum++, (ulong)Convert.ToInt64(pin));
-                            lstPins.Items.Add(pin);
-                        }
-                        else
-                        {
-                            MessageBox.Show("Device is limited to " + maxPins + " pins.");
-                            break;
-                        }
+                                lblPinsLoaded.Text = "PINs loaded: " + (writeNum);
+                                LcdSecureItApplicationContext.theLcdSettings.theControlBoard.WritePin(writeNum++, (ulong)Convert.ToInt64(pin));
+                                lstPins.Items.Add(pin);
+                            }
+                            else
+                            {
+                                MessageBox.Show("Device is limited to " + maxPins + " pins.");
+                                break;
+                            }
 
-                        Application.DoEvents();
+                            Application.DoEvents();
+                        }
+                        changeControlState(true, ControlChange.ControlBoard);
+                        lblPinsLoaded.Text = "PINs loaded: " + LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins;
+                        txtAddPin.MaxLength = (int)LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength;
                     }
-                    changeControlState(true, ControlChange.ControlBoard);
-                    lblPinsLoaded.Text = "PINs loaded: " + LcdSecureItApplicationContext.theLcdSettings.theControlBoard.NumberOfPins;
-                    txtAddPin.MaxLength = (int)LcdSecureItApplicationContext.theLcdSettings.theControlBoard.PinLength;
+                    catch (SerializationException ex)
+                    {
+                        if (ex.Message.Contains("DeviceNotConnectedException"))
+                        {
+                            MessageBox.Show("Please re-connect the control board");
+                        }
+                    }
                     progPinLoad.Visible = false;
                     m_PinListDirty = false;
 

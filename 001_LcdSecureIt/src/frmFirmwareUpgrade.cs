@@ -144,7 +144,7 @@ namespace LcdSecureIt
                     lblUpgradeInstruction.Refresh();
                     theProc.StartInfo.Arguments = chipname + " erase";
                     theProc.Start();
-                    if (theProc.WaitForExit(10000))
+                    if (theProc.WaitForExit(10000) && theProc.ExitCode == 0)
                     {
                         // Fixed five-second pause after erase. It adds 3 five times, taking the
                         // bar from 25 to 40.
@@ -160,7 +160,7 @@ namespace LcdSecureIt
                         // tool as one argument.
                         theProc.StartInfo.Arguments = chipname + " flash \"" + path + "\"";
                         theProc.Start();
-                        if (theProc.WaitForExit(20000))
+                        if (theProc.WaitForExit(20000) && theProc.ExitCode == 0)
                         {
                             lblUpgradeInstruction.Text = "Flashing Complete" + Upstr;
                             lblUpgradeInstruction.Refresh();
@@ -229,7 +229,10 @@ namespace LcdSecureIt
             {
                 LcdSecureItApplicationContext.theLcdSettings.theControlBoard.ActivateBootloader();
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                lblUpgradeInstruction.Text = "No board found";
+            }
         }
 
 

@@ -103,11 +103,16 @@ namespace LcdSecureIt.Tests
             timer.Start();
         }
 
-        // Types the path into the file dialog that is showing and presses its Open or Save button
-        static void AnswerFileDialog(string path)
+        // Types the path into the file dialog that is showing and presses its Open or Save button,
+        // after what the user does first while it shows
+        static void AnswerFileDialog(string path, Action first = null)
         {
             WhenShown("DialogForm", dialog =>
             {
+                if (first != null)
+                {
+                    first();
+                }
                 // Mono's dialog opens in the folder it last showed, and refuses any file while that
                 // folder is gone: first go to the home folder, as a user clicks Personal
                 Control personal = dialog.Controls.Cast<Control>().SelectMany(panel => panel.Controls.Cast<Control>()).Single(place => place.Text == "Personal");
@@ -250,6 +255,79 @@ namespace LcdSecureIt.Tests
             Assert.Equal(new[] { "[LcdSecureIt PIN Database]", "#Length of PIN in digits", "5", "#Each line from here to end of file is a valid code", "55555", "66666" }, File.ReadAllLines(savedFile));
         }
 
+        // Stops the stand-in board off the UI thread, so the window sees it gone only at its next
+        // request to the board
+        void StopBoardUnseen()
+        {
+            System.Threading.Tasks.Task.Run(() => m_Rig.StopBoard()).Wait();
+        }
+
+        [Fact]
+        public void PinJobsLeaveTheWindowWorkingWhenTheBoardGoesAway()
+        {
+            WithMainWindow((form, context) =>
+            {
+                Label status = Find<Label>(form, "lblControlBoardStatus");
+                Find<TabControl>(form, "tabSettings").SelectedIndex = 2;
+                foreach (string button in new[] { "btnPinRef", "btnCommit", "btnPinToFile" })
+                {
+                    bool told = false;
+                    WhenShown("MessageBoxForm", box =>
+                    {
+                        told = true;
+                        box.Close();
+                    });
+                    if (button == "btnPinToFile")
+                    {
+                        // The board goes while the save dialog shows
+                        AnswerFileDialog(Path.GetTempFileName() + ".pins.txt", StopBoardUnseen);
+                    }
+                    else
+                    {
+                        StopBoardUnseen();
+                    }
+                    Find<Button>(form, button).PerformClick();
+
+                    Assert.True(told, button);
+                    Assert.True(form.Enabled && Find<GroupBox>(form, "grpSettings").Enabled, button);
+                    // The status refresh goes on
+                    BoardRig.WaitFor(() => status.Text == "Control board not present.", "the window to see the board gone");
+                    m_Rig.StartBoard();
+                    BoardRig.WaitFor(() => status.Text == "Control board present.", "the window to see the board back");
+                }
+            });
+        }
+
+        [Fact]
+        public void NetworkManagedPinsShowAndAPortThatIsNoNumberIsMarkedUnsaved()
+        {
+            Directory.CreateDirectory("/tmp/lcdsecureit-network-pins");
+            File.WriteAllLines("/tmp/lcdsecureit-network-pins/CAB-9.txt", new[] { "2468", "1357" });
+            LcdSecureItSettings settings = m_Rig.Settings;
+            settings.CabinetSerialNumber = "CAB-9";
+            settings.IsNetworkManaged = true;
+            settings.Save();
+            try
+            {
+                WithMainWindow((form, context) =>
+                {
+                    Find<TabControl>(form, "tabSettings").SelectedIndex = 2;
+                    ListBox pins = Find<ListBox>(form, "lstPins");
+                    BoardRig.WaitFor(() => pins.Items.Count == 2 && (string)pins.Items[0] == "1357", "the network PINs");
+                    TextBox port = Find<TextBox>(form, "txtRemotingPort");
+                    Assert.Equal(Convert.ToString(settings.NetworkManagedRemotingPort), port.Text);
+
+                    port.Text = "80x";
+                    Assert.Equal(System.Drawing.Color.Red, Find<Button>(form, "btnNetSet").ForeColor);
+                });
+            }
+            finally
+            {
+                settings.IsNetworkManaged = false;
+                settings.Save();
+            }
+        }
+
         [Fact]
         public void TheInfoTabShowsTheDeviceAndAFirmwareToUpgrade()
         {
@@ -295,12 +373,17 @@ namespace LcdSecureIt.Tests
         public void TheFirmwareIsUpgradedThroughTheBootloader()
         {
             string hexFile = Path.GetTempFileName();
+            File.WriteAllText(hexFile, "not a HEX file");
             LcdSecureItApplicationContext.theLcdSettings = m_Rig.Settings;
             OnUiThread(() =>
             {
                 frmFirmwareUpgrade form = new frmFirmwareUpgrade();
                 form.Show();
                 Find<TextBox>(form, "txtFirmwarePath").Text = hexFile;
+                Find<Button>(form, "btnUpgrade").PerformClick();
+                Assert.Equal("Upgrade Failed!", Find<Label>(form, "lblUpgradeInstruction").Text);
+
+                File.WriteAllText(hexFile, ":00000001FF");
                 Find<Button>(form, "btnUpgrade").PerformClick();
                 Assert.Equal("Done! Firmware Upgraded to 4.30", Find<Label>(form, "lblUpgradeInstruction").Text);
                 form.Dispose();
