@@ -231,7 +231,7 @@ namespace LcdSecureIt
             }
             catch (Exception)
             {
-                lblUpgradeInstruction.Text = "No board found";
+                MessageBox.Show("Please re-connect the control board");
             }
         }
 
