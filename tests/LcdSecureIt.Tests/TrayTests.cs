@@ -313,7 +313,7 @@ namespace LcdSecureIt.Tests
                 {
                     Find<TabControl>(form, "tabSettings").SelectedIndex = 2;
                     ListBox pins = Find<ListBox>(form, "lstPins");
-                    BoardRig.WaitFor(() => pins.Items.Count == 2 && (string)pins.Items[0] == "1357", "the network PINs");
+                    BoardRig.WaitFor(() => pins.Items.Count == 2 && pins.Items[0].ToString() == "1357", "the network PINs");
                     TextBox port = Find<TextBox>(form, "txtRemotingPort");
                     Assert.Equal(Convert.ToString(settings.NetworkManagedRemotingPort), port.Text);
 
