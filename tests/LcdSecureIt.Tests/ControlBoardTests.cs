@@ -71,7 +71,7 @@ namespace LcdSecureIt.Tests
             board.TrayUnLock();
             board.Disconnect();
 
-            System.Diagnostics.Process tool = BoardRig.Start("mono", System.IO.Path.Combine(BoardRig.Root, "003_LcdSecureIt", "bin", "Debug", "net48", "LcdSecureItConsole.exe") + " traylock");
+            System.Diagnostics.Process tool = BoardRig.Start("mono", System.IO.Path.Combine(BoardRig.Root, "LcdSecureItConsole", "bin", "Debug", "net48", "LcdSecureItConsole.exe") + " traylock");
             try
             {
                 // The tool then waits for a key, which only a terminal can give

@@ -9,7 +9,7 @@ namespace LcdSecureIt.Tests
     {
         static string RunConsoleTool(string arguments)
         {
-            Process tool = BoardRig.Start("mono", Path.Combine(BoardRig.Root, "003_LcdSecureIt", "bin", "Debug", "net48", "LcdSecureItConsole.exe") + " " + arguments);
+            Process tool = BoardRig.Start("mono", Path.Combine(BoardRig.Root, "LcdSecureItConsole", "bin", "Debug", "net48", "LcdSecureItConsole.exe") + " " + arguments);
             // The tool then waits for a key, which only a terminal can give
             string firstLine = tool.StandardOutput.ReadLine();
             tool.Kill();
@@ -26,7 +26,7 @@ namespace LcdSecureIt.Tests
         [Fact]
         public void InstallUtilRunsTheServiceInstaller()
         {
-            Process installer = BoardRig.Start("mono", "/usr/lib/mono/4.5/installutil.exe 002_LcdSecureItService/bin/Debug/net48/LcdSecureItService.exe");
+            Process installer = BoardRig.Start("mono", "/usr/lib/mono/4.5/installutil.exe LcdSecureItService/bin/Debug/net48/LcdSecureItService.exe");
             try
             {
                 // AfterInstall then shows Mono's EventLog error in a message box

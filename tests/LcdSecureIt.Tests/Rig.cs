@@ -126,7 +126,7 @@ namespace LcdSecureIt.Tests
                 ChannelServices.RegisterChannel(new TcpChannel(), false);
             }
             // mono-service sends the service to the background
-            Start("mono-service", Path.Combine(Root, "002_LcdSecureItService", "bin", "Debug", "net48", "LcdSecureItService.exe")).WaitForExit();
+            Start("mono-service", Path.Combine(Root, "LcdSecureItService", "bin", "Debug", "net48", "LcdSecureItService.exe")).WaitForExit();
             WaitFor(PortOpen, "the service");
             WaitFor(() => Settings.theControlBoard.IsConnected, "the service to connect the board");
         }

@@ -397,7 +397,7 @@ namespace LcdSecureIt.Tests
         {
             m_Rig.Settings.DrawerClosedAction = LcdSecureItSettings.DrawerClosedActionEnum.Lock;
             m_Rig.Settings.Save();
-            Process tray = BoardRig.Start("mono", Path.Combine(BoardRig.Root, "001_LcdSecureIt", "bin", "Debug", "net48", "LcdSecureIt.exe"));
+            Process tray = BoardRig.Start("mono", Path.Combine(BoardRig.Root, "LcdSecureIt", "bin", "Debug", "net48", "LcdSecureIt.exe"));
             try
             {
                 // Opens and closes the drawer until the starting tray program has seen it
