@@ -11,10 +11,10 @@ namespace LcdSecureItService
         /// The five arguments seed the dialog's starting state, and the caller reads the result
         /// back from the public checkboxes and text boxes after ShowDialog returns OK.
         /// </summary>
-        public ConfigurationInstallerPrompt(bool autorectract, bool height, bool locking, bool netpin, string serialnum )
+        public ConfigurationInstallerPrompt(bool autoretract, bool height, bool locking, bool netpin, string serialnum )
         {
             InitializeComponent();
-            chkAutoRetract.Checked = autorectract;
+            chkAutoRetract.Checked = autoretract;
             chkHeightAdjustable.Checked = height;
             chkLockingInstalled.Checked = locking;
             chkNetPin.Checked = netpin;

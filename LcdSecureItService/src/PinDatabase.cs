@@ -40,11 +40,11 @@ namespace LcdSecureItService
         public static string CartCommonDllPath = Environment.SystemDirectory + "\\CART_Common.dll";
         public static string NwbDllPath = Environment.SystemDirectory + "\\Networks_Base.dll";
         int setstatusresult;
-        Assembly u;
-        Assembly v;
-        Type t;
-        ConstructorInfo ci;
-        ParameterInfo[] p;
+        Assembly cartInterfaceAssembly;
+        Assembly cartChannelAssembly;
+        Type cartType;
+        ConstructorInfo cartConstructor;
+        ParameterInfo[] cartConstructorParameters;
         object thecart;
 
         // Reflection DLL wrapper added for supporting unknown version of Dynamics DLLs
@@ -301,22 +301,22 @@ namespace LcdSecureItService
                 // Load the DLLs
                 try
                 {
-                    u = Assembly.LoadFrom(CartInterfaceDllPath);
-                    v = Assembly.LoadFrom(CartChannelDllPath);
+                    cartInterfaceAssembly = Assembly.LoadFrom(CartInterfaceDllPath);
+                    cartChannelAssembly = Assembly.LoadFrom(CartChannelDllPath);
 
-                    t = u.GetTypes()[0];
-                    Type[] P1 = { typeof(int) };
-                    ci = t.GetConstructor(P1);
-                    p = ci.GetParameters();
-                    thecart = ci.Invoke(args);
-                    Convert.ChangeType(thecart, t);
+                    cartType = cartInterfaceAssembly.GetTypes()[0];
+                    Type[] constructorTypes = { typeof(int) };
+                    cartConstructor = cartType.GetConstructor(constructorTypes);
+                    cartConstructorParameters = cartConstructor.GetParameters();
+                    thecart = cartConstructor.Invoke(args);
+                    Convert.ChangeType(thecart, cartType);
 
                     // To make DLLs flexible in future, using reflection
-                    GetStatus = t.GetMethod("ifcGetStatus");
-                    GetPins = t.GetMethod("ifcGetPinsStringArray");
-                    GetPinsInt = t.GetMethod("ifcGetPins");
-                    SetStatus = t.GetMethod("ifcSetStatus");
-                    SetSN = t.GetMethod("ifcSetSN");
+                    GetStatus = cartType.GetMethod("ifcGetStatus");
+                    GetPins = cartType.GetMethod("ifcGetPinsStringArray");
+                    GetPinsInt = cartType.GetMethod("ifcGetPins");
+                    SetStatus = cartType.GetMethod("ifcSetStatus");
+                    SetSN = cartType.GetMethod("ifcSetSN");
 
                     // Sane status requires DLLs to be loaded
                     dlls_loaded = true;
@@ -413,7 +413,7 @@ namespace LcdSecureItService
                             Array.Sort(pins);
 
                             // Check for any differences
-                            bool isdicty = false;
+                            bool isdirty = false;
 
                             if (pins.Length == m_Pins.Length)
                             {
@@ -421,18 +421,18 @@ namespace LcdSecureItService
                                 {
                                     if (pins[l] != m_Pins[l])
                                     {
-                                        isdicty = true;
+                                        isdirty = true;
                                         break;
                                     }
                                 }
                             }
                             else
                             {
-                                isdicty = true;
+                                isdirty = true;
                             }
 
                             // In case of stale PIN-DB due to bad alignment
-                            if (isdicty)
+                            if (isdirty)
                             {
                                 // Ready the temp database
                                 Array.Resize(ref m_Pins, m_NumberOfPins);
@@ -460,8 +460,7 @@ namespace LcdSecureItService
                 }
                 else
                 {
-                    PinDatabase pd = this;
-                    pd.ssArgs = new object[] { SerialNumber, status };
+                    ssArgs = new object[] { SerialNumber, status };
 
                     // Update Dynamics status, that someone is interested
                     setstatusresult = (int)SetStatus.Invoke(thecart, ssArgs);
@@ -499,12 +498,6 @@ namespace LcdSecureItService
         // Should be a RARE case
         void CleanLongPins()
         {
-            string deletePin = "";
-            for (int l = 0; l < m_LengthOfPin; l++)
-            {
-                deletePin += "0";
-            }
-
             for (int l2 = 0; l2 < m_Pins.Length; l2++)
             {
                 // if there are mistyped entries that end up in the database, remove them
@@ -550,12 +543,6 @@ namespace LcdSecureItService
                 tw.WriteLine(pin_db.LengthOfPin.ToString("##"));
                 tw.WriteLine("#Each line from here to end of file is a valid code");
 
-                string deletePin = "";
-                for (int l = 0; l < pin_db.LengthOfPin; l++)
-                {
-                    deletePin += "0";
-                }
-
                 foreach (string tempstring in pin_db.Pins)
                 {
                     tw.WriteLine(tempstring);
@@ -583,11 +570,11 @@ namespace LcdSecureItService
         {
             if (Pos > 0 && Pos < m_Pins.Length)
             {
-                Array newarr = new string[m_Pins.Length - 1];
+                string[] newarr = new string[m_Pins.Length - 1];
                 Array.Copy(m_Pins, newarr, Pos);
                 Array.Copy(m_Pins, Pos + 1, newarr, Pos, m_Pins.Length - Pos - 1);
 
-                m_Pins = (string[])newarr;
+                m_Pins = newarr;
             }
             else if (Pos == 0 && m_Pins.Length > 0)
             {
