@@ -1395,7 +1395,7 @@ namespace LcdSecureIt
             this.Name = "FormMainUI";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.Text = "LCDSecureIT - C36-430";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FormMainUI_Load);
             this.grpRetractTimeout.ResumeLayout(false);
             this.grpRetractTimeout.PerformLayout();
             this.grpLock.ResumeLayout(false);

@@ -86,27 +86,27 @@ namespace LcdSecureIt
                     rdoSaver.Checked = true;
                 }
 
-                cmbLightOnDuration.SelectedIndex = (int)LcdSecureItApplicationContext.theLcdSettings.TaskLightMinutes;
+                cmbLightOnDuration.SelectedIndex = LcdSecureItApplicationContext.theLcdSettings.TaskLightMinutes;
 
-                trckSpeedUp.Value = (int)LcdSecureItApplicationContext.theLcdSettings.UpSpeed;
-                trckSpeedDn.Value = (int)LcdSecureItApplicationContext.theLcdSettings.DnSpeed;
-                trckCurrentUp.Value = (int)LcdSecureItApplicationContext.theLcdSettings.CurrentLim;
+                trckSpeedUp.Value = LcdSecureItApplicationContext.theLcdSettings.UpSpeed;
+                trckSpeedDn.Value = LcdSecureItApplicationContext.theLcdSettings.DnSpeed;
+                trckCurrentUp.Value = LcdSecureItApplicationContext.theLcdSettings.CurrentLim;
 
 
                 chkRetractInfo.Checked = LcdSecureItApplicationContext.theLcdSettings.RetractEnabled;
-                cmbLockMinutes.SelectedIndex = (int)LcdSecureItApplicationContext.theLcdSettings.LockMinutes;
-                cmbLockSeconds.SelectedIndex = (int)LcdSecureItApplicationContext.theLcdSettings.LockSeconds;
+                cmbLockMinutes.SelectedIndex = LcdSecureItApplicationContext.theLcdSettings.LockMinutes;
+                cmbLockSeconds.SelectedIndex = LcdSecureItApplicationContext.theLcdSettings.LockSeconds;
 
-                cmbHeightMinutes.SelectedIndex = (int)LcdSecureItApplicationContext.theLcdSettings.HeightHomeMinutes;
-                cmbHeightSeconds.SelectedIndex = (int)LcdSecureItApplicationContext.theLcdSettings.HeightHomeSeconds;
+                cmbHeightMinutes.SelectedIndex = LcdSecureItApplicationContext.theLcdSettings.HeightHomeMinutes;
+                cmbHeightSeconds.SelectedIndex = LcdSecureItApplicationContext.theLcdSettings.HeightHomeSeconds;
 
                 chkLockUser.Checked = LcdSecureItApplicationContext.theLcdSettings.LockEnabled;
                 chkCabReturn.Checked = LcdSecureItApplicationContext.theLcdSettings.RaiseCabinetEnabled;
 
                 chkTaskLight.Checked = LcdSecureItApplicationContext.theLcdSettings.TaskLightTimerEnabled;
                 
-                cmbRetractMinutes.SelectedIndex = (int)LcdSecureItApplicationContext.theLcdSettings.RetractMinutes;
-                cmbRetractSeconds.SelectedIndex = (int)LcdSecureItApplicationContext.theLcdSettings.RetractSeconds;
+                cmbRetractMinutes.SelectedIndex = LcdSecureItApplicationContext.theLcdSettings.RetractMinutes;
+                cmbRetractSeconds.SelectedIndex = LcdSecureItApplicationContext.theLcdSettings.RetractSeconds;
 
                 if (File.Exists(PinDatabase.CartChannelDllPath) && File.Exists(PinDatabase.CartInterfaceDllPath))
                 {
@@ -136,7 +136,7 @@ namespace LcdSecureIt
         //********** Form Data Changes *********************
         //**************************************************
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormMainUI_Load(object sender, EventArgs e)
         {
             try
             {
@@ -248,7 +248,7 @@ namespace LcdSecureIt
         {
             m_CurrentLimDirty = true;
             float amps;
-            amps = ((float)m_MaxCurrent / 1000) * (float)(((TrackBar)trckCurrentUp).Value);
+            amps = ((float)m_MaxCurrent / 1000) * trckCurrentUp.Value;
             lblCurrentLimAmps.Text = "Approximately: " + amps.ToString("0.0A");
         }
 
@@ -336,14 +336,14 @@ namespace LcdSecureIt
 
                         try
                         {
-                            uint hwMinor, hwMajor, latestMinor, latestMajor;
-                            hwMinor = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.FwMinorVersion;
-                            hwMajor = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.FwMajorVersion;
+                            uint fwMinor, fwMajor, latestMinor, latestMajor;
+                            fwMinor = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.FwMinorVersion;
+                            fwMajor = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.FwMajorVersion;
                             latestMinor = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.LatestFwMinor;
                             latestMajor = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.LatestFwMajor;
                             lblControlBoardHardwareRevision.Text = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.HwVersion.ToString("000");
 
-                            if (hwMajor < latestMajor || (hwMajor == latestMajor && hwMinor < latestMinor))
+                            if (fwMajor < latestMajor || (fwMajor == latestMajor && fwMinor < latestMinor))
                             {
                                 lblControlBoardFirmwareRevision.Text = LcdSecureItApplicationContext.theLcdSettings.theControlBoard.FwVersionString + " UPGRADE REQUIRED";
                             }
@@ -772,8 +772,7 @@ namespace LcdSecureIt
 
                         foreach(ulong pin in pinList)
                         {
-                            ulong convert = pin;
-                            quickFile.WriteLine(convert.ToString(format));
+                            quickFile.WriteLine(pin.ToString(format));
                         }
                     }
 
@@ -812,15 +811,15 @@ namespace LcdSecureIt
             {
                 MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 
-                byte[] b = Encoding.Default.GetBytes(pwordChangeForm.txtOldPassword.Text);
-                byte[] b1 = md5.ComputeHash(b);
+                byte[] msgbytes = Encoding.Default.GetBytes(pwordChangeForm.txtOldPassword.Text);
+                byte[] hashbytes = md5.ComputeHash(msgbytes);
 
-                if (BitConverter.ToString(b1) == LcdSecureItApplicationContext.theLcdSettings.PowerUserPasswordHash)
+                if (BitConverter.ToString(hashbytes) == LcdSecureItApplicationContext.theLcdSettings.PowerUserPasswordHash)
                 {
-                    b = Encoding.Default.GetBytes(pwordChangeForm.txtNewPassword.Text);
-                    b1 = md5.ComputeHash(b);
+                    msgbytes = Encoding.Default.GetBytes(pwordChangeForm.txtNewPassword.Text);
+                    hashbytes = md5.ComputeHash(msgbytes);
 
-                    LcdSecureItApplicationContext.theLcdSettings.PowerUserPasswordHash = BitConverter.ToString(b1);
+                    LcdSecureItApplicationContext.theLcdSettings.PowerUserPasswordHash = BitConverter.ToString(hashbytes);
                     LcdSecureItApplicationContext.theLcdSettings.Save();
 
                     txtPassword.Text = pwordChangeForm.txtNewPassword.Text;
@@ -837,10 +836,10 @@ namespace LcdSecureIt
         {
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 
-            byte[] b = Encoding.Default.GetBytes(txtPassword.Text);
-            byte[] b1 = md5.ComputeHash(b);
+            byte[] msgbytes = Encoding.Default.GetBytes(txtPassword.Text);
+            byte[] hashbytes = md5.ComputeHash(msgbytes);
 
-            if (BitConverter.ToString(b1) == LcdSecureItApplicationContext.theLcdSettings.PowerUserPasswordHash)
+            if (BitConverter.ToString(hashbytes) == LcdSecureItApplicationContext.theLcdSettings.PowerUserPasswordHash)
             {
                 grpSettings.Visible = true;
                 cmdChangePassword.Visible = true;
@@ -947,10 +946,10 @@ namespace LcdSecureIt
             }
 
             ListBox.SelectedIndexCollection selections = lstPins.SelectedIndices;
-            int numShip = 0;
+            int numRemoved = 0;
             foreach (int indexToRemove in selections)
             {
-                LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Remove(indexToRemove - numShip++);
+                LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Remove(indexToRemove - numRemoved++);
             }
             lstPins.Items.Clear();
             foreach (string pin in LcdSecureItApplicationContext.theLcdSettings.thePinDatabase.Pins)
