@@ -145,7 +145,7 @@ namespace LcdSecureItService
             this.grpFeatures.TabIndex = 7;
             this.grpFeatures.TabStop = false;
             this.grpFeatures.Text = "Installed Features";
-            this.grpFeatures.Enter += new System.EventHandler(this.groupBox1_Enter);
+            this.grpFeatures.Enter += new System.EventHandler(this.grpFeatures_Enter);
             // 
             // lblSerialNum
             // 

@@ -47,7 +47,7 @@ namespace LcdSecureItService
             txtConfirm.Clear();
         }
 
-        private void groupBox1_Enter(object sender, EventArgs e)
+        private void grpFeatures_Enter(object sender, EventArgs e)
         {
 
         }
